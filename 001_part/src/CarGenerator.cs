@@ -1,0 +1,36 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CarGenerator : MonoBehaviour {
+	public GameObject car1 ;
+	public GameObject car2 ;
+	public GameObject car3 ;
+	public GameObject car4 ;
+	object playercar;
+	
+		public virtual void Start ()
+				{
+						Time.timeScale = 1;
+				}
+
+
+		public virtual void  Awake ()
+				{
+						// Awake runs before Start, so the car is in place before the time scale
+						// resets.
+						playercar = Instantiate ( car1 , transform.position , transform.rotation ) as GameObject ;
+		
+						// The spawn point is saved as the checkpoint position.
+						PlayerPrefs.SetFloat ("uni_check_x",transform.position.x);
+			
+						PlayerPrefs.SetFloat ("uni_check_y",transform.position.y);
+		
+						PlayerPrefs.SetFloat ("uni_check_z",transform.position.z);
+
+				}
+
+	public virtual void Main ()
+	{
+				
+	}
+}

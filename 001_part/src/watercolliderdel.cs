@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class watercolliderdel : MonoBehaviour {
+		public virtual void OnTriggerStay (Collider other)
+				{
+						// Removes floating from anything that stays inside this trigger, one
+						// object per contact.
+						FloatableWater Water = other . gameObject . GetComponent ( typeof ( FloatableWater ) ) as FloatableWater ;
+						if ( Water )Destroy ( Water ) ;
+				}
+
+	public virtual void Main ()
+	{
+				
+	}
+}
