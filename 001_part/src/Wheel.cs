@@ -62,6 +62,7 @@ public class Wheel : MonoBehaviour
 
 		public virtual void Start ()
 		{
+				Main ();
 				if (PlayerPrefs.GetFloat ("selectWheels") == 1)
 						graphic = transform.FindChild ("Graphic"); //set the graphic to a child object
 				else if (PlayerPrefs.GetFloat ("selectWheels") == 2) {
@@ -223,8 +224,8 @@ public class Wheel : MonoBehaviour
 	public virtual void Main ()
 	{
 
-				// wheelCircumference is only set here, and Unity does not call Main itself, so the
-				// spin in FixedUpdate relies on it being called elsewhere.
+				// Unity does not call Main itself: Start calls it, so parent and wheelCircumference
+				// are set before the first FixedUpdate.
 				parent = transform.root.rigidbody; //get wheels' rigidbody parent
 				wheelCircumference = wheelRadius * 3.1415927f * 2;
 
