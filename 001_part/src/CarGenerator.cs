@@ -18,7 +18,12 @@ public class CarGenerator : MonoBehaviour {
 				{
 						// Awake runs before Start, so the car is in place before the time scale
 						// resets.
-						playercar = Instantiate ( car1 , transform.position , transform.rotation ) as GameObject ;
+						// The car bought or chosen in the menu ("car", 1 to 4) is the one spawned.
+						GameObject chosencar = car1 ;
+						if ( PlayerPrefs.GetInt ("car") == 2 ) chosencar = car2 ;
+						if ( PlayerPrefs.GetInt ("car") == 3 ) chosencar = car3 ;
+						if ( PlayerPrefs.GetInt ("car") == 4 ) chosencar = car4 ;
+						playercar = Instantiate ( chosencar , transform.position , transform.rotation ) as GameObject ;
 		
 						// The spawn point is saved as the checkpoint position.
 						PlayerPrefs.SetFloat ("uni_check_x",transform.position.x);

@@ -16,7 +16,6 @@ public class EndofControl : MonoBehaviour
 	object nexlevel;
 	public bool endofcontrol = true;
 	public bool oness = true;
-	EndofControl camers;
 	string time3, time2, time1;
 	public AudioClip timersound;
 	public AudioClip timersound1;
@@ -188,9 +187,6 @@ public class EndofControl : MonoBehaviour
 	
 	public virtual void Start ()
 	{	
-		// This fetches the EndofControl on this same GameObject. Update disables it at the end of
-		// every frame.
-		camers = (EndofControl)GetComponent(typeof(EndofControl));
 		form = new WWWForm();
 
 		// All table keys start with the loaded scene name, so each level keeps its own five-place
@@ -401,9 +397,6 @@ public class EndofControl : MonoBehaviour
 		// tempmedal keeps the race medal for the coin payout, because playerscores overwrites
 		// medal while shifting entries.
 		tempmedal = medal;
-	
-		// This disables the component fetched in Start.
-		camers.enabled = false;
 	}
 
 	/// <summary>

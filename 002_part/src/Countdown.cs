@@ -123,8 +123,9 @@ public class Countdown : MonoBehaviour
 					scaleobject();
 					a = 0;
 					number4 = false;
-					// Car control is enabled together with the Go image.
+					// Car control and the race clock (EndofControl) start together with the Go image.
 					PlayerPrefs.SetInt("startcarcontrol",1);
+					PlayerPrefs.SetInt("startgamecounter1",1);
 					renderer.material.SetTexture("_MainTex" , countdown[3]);
 					PlayerPrefs.SetInt("displayinfo",1);	
 				}
