@@ -795,6 +795,142 @@ public class EndofControl : MonoBehaviour
 			formText = "No Internet Connection....!!";
 	}
 
+	/// <summary>
+	/// The race screen: the targets and the race time while the race runs, the pause menu on Escape,
+	/// and after the finish the win or loss menu. A win also places the time in the level's
+	/// five-place table, takes the player's name for it and shows the score server's reply.
+	/// </summary>
+	public virtual void OnGUI ()
+	{
+		GUI.skin = guiskin;
+		if(PlayerPrefs.GetInt("displayinfo") != 0)
+		{
+			rankingdisplay();
+			GUI.Label(new Rect(Screen.width / 30, 20, 300, 50), convert(playerscore));
+		}
+		// Escape pauses the race; Continue lets it run again.
+		if(Input.GetKeyDown("escape") && disableescape == false && pressedEsc == false)
+		{
+			pressedEsc = true;
+			mainmenuselectionitem = 0;
+			Time.timeScale = 0;
+		}
+		if(pressedEsc2)
+		{
+			if(PlayerPrefs.GetFloat("levelcompleted") == 0)
+			{
+				GUI.Label(new Rect(Screen.width / 2 - 150, 20, 300, 100), LevelAccomplished[0]);
+				if(playerscoresones)
+				{
+					playerscoresones = false;
+					displaytime = convert(playerscore);
+					playerscores();
+					// A time slower than all five places takes no place and asks for no name.
+					if(playerrank == 0)entername = false;
+				}
+				GUI.Label(new Rect(Screen.width / 2 - 150, 90, 300, 40), "Your Time : " + displaytime);
+				if(entername)
+				{
+					GUI.Label(new Rect(10, 100, 200, 40), "Enter Your Name :");
+					playername = GUI.TextField(new Rect(210, 100, 200, 40), playername);
+					if(Input.GetKeyDown("return") || Input.GetKeyDown(KeyCode.KeypadEnter))
+					{
+						entername = false;
+						returnkey = true;
+						PlayerPrefs.SetString(Application.loadedLevelName + "_Player" + playerrank + "name", playername);
+						PlayerPrefs.SetString(Application.loadedLevelName + "_Player" + playerrank + "score", displaytime);
+					}
+				}
+				else
+				{
+					string[] placename = {player1name, player2name, player3name, player4name, player5name};
+					string[] placescore = {player1score, player2score, player3score, player4score, player5score};
+					string[] placerank = {player1rank, player2rank, player3rank, player4rank, player5rank};
+					string[] placetime = {player1, player2, player3, player4, player5};
+					for(int i = 0; i < 5; i++)
+					{
+						if(PlayerPrefs.GetInt(placetime[i]) == 0)continue;
+						GUI.Label(new Rect(10, 150 + i * 45, 300, 40), (i + 1) + ". " + PlayerPrefs.GetString(placename[i]) + "  " + PlayerPrefs.GetString(placescore[i]));
+						GUI.Label(new Rect(320, 150 + i * 45, 40, 40), coins[PlayerPrefs.GetInt(placerank[i])]);
+					}
+					// The score server is asked once, and its reply shows under the table.
+					if(siteconnect)
+					{
+						siteconnect = false;
+						StartCoroutine(getinfo());
+					}
+					scrollViewVector = GUI.BeginScrollView(new Rect(textrect.x, textrect.y + 230, textrect.width, 150), scrollViewVector, textrect);
+					GUI.Label(textrect, formText);
+					GUI.EndScrollView();
+					endmenu(Menu2, 3);
+				}
+			}
+			else
+			{
+				GUI.Label(new Rect(Screen.width / 2 - 150, 20, 300, 100), LevelAccomplished[1]);
+				endmenu(Menu3, 2);
+			}
+		}
+		else if(pressedEsc)
+		{
+			endmenu(Menu1, 3);
+		}
+	}
+
+	/// <summary>
+	/// The pause, win and loss menus: Up/Down move the selection over the first items entries, the
+	/// marker bounces by arrow(), and Enter acts on the selected entry.
+	/// </summary>
+	public virtual void endmenu(string[] menu, int items)
+	{
+		int[] menubutton = {menubutton1, menubutton2, menubutton3};
+		GUI.skin = button;
+		GUI.Label(new Rect(Screen.width / 2 - 200, menubutton1 - 40, 400, 250), excapebackgroundmenu);
+		if(Input.GetKeyDown(KeyCode.UpArrow) && upkey == false && mainmenuselectionitem > 0)
+		{
+			audio.PlayOneShot(buttonsound);
+			mainmenuselectionitem--;
+			upkey = true;
+		}
+		if(Input.GetKeyDown(KeyCode.UpArrow) == false)upkey = false;
+		if(Input.GetKeyDown(KeyCode.DownArrow) && downkey == false && mainmenuselectionitem < items - 1)
+		{
+			audio.PlayOneShot(buttonsound);
+			mainmenuselectionitem++;
+			downkey = true;
+		}
+		if(Input.GetKeyDown(KeyCode.DownArrow) == false)downkey = false;
+		arrow();
+		GUI.Label(new Rect(Screen.width / 2 - 180 + backgoundimageroll4 / 4, menubutton[mainmenuselectionitem], 50, 40), escapebar);
+		for(int i = 0; i < items; i++)
+		{
+			Texture2D[] picture = backtomainmenu;
+			if(menu[i] == "Continue")picture = Continue;
+			if(menu[i] == "Restart")picture = restart;
+			if(menu[i] == "Next Level")picture = nextlevel;
+			if(i == mainmenuselectionitem)GUI.Label(new Rect(Screen.width / 2 - 120, menubutton[i], 240, 40), picture[1]);
+			else GUI.Label(new Rect(Screen.width / 2 - 120, menubutton[i], 240, 40), picture[0]);
+			GUI.Label(new Rect(Screen.width / 2 - 100, menubutton[i], 240, 40), menu[i]);
+		}
+		if(Input.GetKeyDown("return") || Input.GetKeyDown(KeyCode.KeypadEnter))
+		{
+			if(returnkey == false)
+			{
+				returnkey = true;
+				audio.PlayOneShot(buttonsound);
+				if(menu[mainmenuselectionitem] == "Continue")
+				{
+					pressedEsc = false;
+					Time.timeScale = 1;
+				}
+				if(menu[mainmenuselectionitem] == "Next Level")Application.LoadLevel(nextlevelname);
+				if(menu[mainmenuselectionitem] == "Restart")Application.LoadLevel(Application.loadedLevelName);
+				if(menu[mainmenuselectionitem] == "Back To MainMenu")Application.LoadLevel("GameMainMenu");
+			}
+		}
+		if(Input.GetKeyDown("return") == false && Input.GetKeyDown(KeyCode.KeypadEnter) == false)returnkey = false;
+	}
+
 	public virtual void rankingdisplay()
 	{
 					// Each target marker and its time label are drawn only while that target has

@@ -526,7 +526,6 @@ public class GameMainMenu : MonoBehaviour{
 		// -1 is the "None" car number that customizecarnumbers shows and clamps to.
 		UnityEngine.PlayerPrefs.SetFloat("uni_numbers",-1);
 		UnityEngine.PlayerPrefs.SetInt("uni_postprocessing",1);
-		UnityEngine.PlayerPrefs.SetInt("profilemenu",1);
 	
 		float masterval  = UnityEngine.PlayerPrefs.GetFloat("uni_mastervolume");  	
 		float musicval  = UnityEngine.PlayerPrefs.GetFloat("uni_musicvolume");  	
@@ -573,23 +572,19 @@ public class GameMainMenu : MonoBehaviour{
 		// Resets the time scale to normal speed in case a level left the game paused or slowed.
 		Time.timeScale =1;
 		if(UnityEngine.PlayerPrefs.GetInt("uni_postprocessing")!=0)postprocess = true; else postprocess = false;
-		// "profilemenu" was set to 1 a few lines above, so this always takes the first branch
-		// here. The else branch only matters if that default is removed.
-		if(UnityEngine.PlayerPrefs.GetInt("profilemenu")!=0){playerprofilemenu = true;}else{playerprofilemenu = false;profileselectionroll = UnityEngine.PlayerPrefs.GetInt("profilenumber");MainMenuState = "mainmenu";}
+		// CompanyLogo sets "profilemenu" to 1 at launch, and EndofControl sets it to 0 for a return
+		// from a race, so only a launch seeds the profile and a race's winnings are kept.
+		// playerprofileselection picks a profile, sets MainMenuState to "mainmenu" and seeds the
+		// profile's progress keys before the first frame is drawn.
+		if(UnityEngine.PlayerPrefs.GetInt("profilemenu")!=0){playerprofilemenu = true;playerprofileselection();}else{playerprofilemenu = false;profileselectionroll = UnityEngine.PlayerPrefs.GetInt("profilenumber");MainMenuState = "mainmenu";}
 
 		// The key is written and then read straight back, so the check always sees 5215 and
 		// activation ends up false.
 		UnityEngine.PlayerPrefs.SetInt("sl57",5215);
 		if(UnityEngine.PlayerPrefs.GetInt("sl57")==5215)activation = false;else activation = true;
 
-		// Picks a profile, sets MainMenuState to "mainmenu" and seeds the new profile's progress
-		// keys before the first frame is drawn.
-		playerprofileselection();
 		// If the "next" flag is 1, this loads Level1 directly and the menu is never shown.
 		CustomLevelselection();
-		// Disabling this component stops Unity from calling its per-frame and GUI callbacks until
-		// something enables it again.
-		menuscript.enabled = false;
 	}
 
 	/// <summary>
@@ -628,13 +623,40 @@ public class GameMainMenu : MonoBehaviour{
 	}
 
 	public virtual void  FixedUpdate (){
+		// Every slide animation steps by timercal, 200 pixels a second.
+		timercal = (Time.deltaTime *200);
 	}
 
 	public virtual void  LateUpdate (){
 	}
 
+	/// <summary>
+	/// Draws the screen that MainMenuState names. The profile screen comes first while its flag is
+	/// set, and only one screen is drawn per call, so a key that changes the state acts once.
+	/// </summary>
 	public virtual void  OnGUI ()
 	{
+		if(playerprofilemenu)playerprofileselection();
+		else if(MainMenuState == "mainmenu")MainMenu();
+		else if(MainMenuState == "levelselection")levelselectionmenu();
+		else if(MainMenuState == "buycarmenu")buycars();
+		else if(MainMenuState == "customize")CustomizeMyCar();
+		else if(MainMenuState == "customize1")CustomizeMyCarBuyedBody();
+		else if(MainMenuState == "buyedcarmenu")buyedcarmenu();
+		else if(MainMenuState == "colorpalette")colorpalettefunction(false);
+		else if(MainMenuState == "colorpaletteglass")colorpalettefunction(true);
+		else if(MainMenuState == "Vinyls")customizecarVinylsmenu();
+		else if(MainMenuState == "customizecarflame")customizecarflames();
+		else if(MainMenuState == "customizecarstripe")customizecarstripes();
+		else if(MainMenuState == "customizecarnationalflag")customizecarnationalflags();
+		else if(MainMenuState == "customizecarnumber")customizecarnumbers();
+		else if(MainMenuState == "customizecarbody")customizecarbodys();
+		else if(MainMenuState == "customize1carbody")customizecarbodys1();
+		else if(MainMenuState == "customizecarwheel")customizecarwheels();
+		else if(MainMenuState == "speedometer")customizespeedometer();
+		else if(MainMenuState == "setup")gamesetup();
+		else if(MainMenuState == "Instructions")instruction();
+		else if(MainMenuState == "credites")credits();
 	}
 
 	public virtual void  activagame (){
@@ -643,16 +665,303 @@ public class GameMainMenu : MonoBehaviour{
 	public virtual void  getinfo (){
 	}
 
+	/// <summary>
+	/// Car shop carousel. The browsed car goes into "car", so the car on show changes. Enter keeps an
+	/// owned car; a car not owned is bought when the money reaches its price. Escape restores the
+	/// car held before.
+	/// </summary>
 	public virtual void  buycars (){
+		GUI.skin = button;
+		buycarmenuselectionitemroll = horizontalroll(buycarmenuselectionitemroll, 3, cars);
+		int carnumber = buycarmenuselectionitemroll+1;
+		UnityEngine.PlayerPrefs.SetInt("car",carnumber);
+		string dollarkey = UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"Dollar";
+		string carkey = playersprofilename+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car"+carnumber;
+		GUI.Label(new Rect(110, 180,265, 40), "Price : "+cars_Price[buycarmenuselectionitemroll]);
+		GUI.Label(new Rect(110, 220,265, 40), "Money : "+UnityEngine.PlayerPrefs.GetInt(dollarkey));
+		if(UnityEngine.PlayerPrefs.GetInt(carkey)==1)GUI.Label(new Rect(110, 260,265, 40), "Owned");
+		else GUI.Label(new Rect(110, 260,265, 40), buykey);
+
+		if(Input.GetKeyDown("return") || Input.GetKeyDown(KeyCode.KeypadEnter) || GUI.Button(new Rect(161,52,157,98),"") || GUI.Button(new Rect(Screen.width-368,Screen.height-87,218,104),""))
+		{
+			if(returnkey == false)
+			{
+				returnkey = true;
+				if(UnityEngine.PlayerPrefs.GetInt(carkey)==1)
+				{
+					tempcar = carnumber;
+					backtomainmenu2();
+				}
+				else if(UnityEngine.PlayerPrefs.GetInt(dollarkey)>=cars_Price[buycarmenuselectionitemroll])
+				{
+					GetComponent<AudioSource>().Play();
+					UnityEngine.PlayerPrefs.SetInt(dollarkey,UnityEngine.PlayerPrefs.GetInt(dollarkey)-cars_Price[buycarmenuselectionitemroll]);
+					UnityEngine.PlayerPrefs.SetInt(carkey,1);
+					tempcar = carnumber;
+				}
+			}
+		}
+		if(Input.GetKeyDown("return") == false && Input.GetKeyDown(KeyCode.KeypadEnter) == false)returnkey = false;
+		backtomainmenu1();
 	}
 
+	/// <summary>
+	/// My cars: the car carousel over the owned cars only. Enter puts the car in "car" and keeps it.
+	/// </summary>
 	public virtual void  buyedcarmenu (){
+		GUI.skin = button;
+		string[] ownedcars = new string[]{"", "", "", "", ""};
+		int[] ownedcarnumber = new int[4];
+		int ownedcount = 0;
+		for(var n=1;n<=4;n++)
+		{
+			if(UnityEngine.PlayerPrefs.GetInt(playersprofilename+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car"+n)==1)
+			{
+				ownedcars[ownedcount] = cars[n-1];
+				ownedcarnumber[ownedcount] = n;
+				ownedcount++;
+			}
+		}
+		buycarmenuselectionitemroll = horizontalroll(buycarmenuselectionitemroll, ownedcount-1, ownedcars);
+
+		if(Input.GetKeyDown("return") || Input.GetKeyDown(KeyCode.KeypadEnter) || GUI.Button(new Rect(161,52,157,98),"") || GUI.Button(new Rect(Screen.width-368,Screen.height-87,218,104),""))
+		{
+			if(returnkey == false && ownedcount > 0)
+			{
+				returnkey = true;
+				tempcar = ownedcarnumber[buycarmenuselectionitemroll];
+				UnityEngine.PlayerPrefs.SetInt("car",tempcar);
+				backtocustomizemenu();
+			}
+		}
+		if(Input.GetKeyDown("escape") || GUI.Button(new Rect(Screen.width-165,Screen.height-59,163,72),""))
+		{
+			if(escapekey == false)
+			{
+				escapekey = true;
+				backtocustomizemenu();
+			}
+		}
+		if(Input.GetKeyDown("escape") == false)escapekey = false;
+		if(Input.GetKeyDown("return") == false && Input.GetKeyDown(KeyCode.KeypadEnter) == false)returnkey = false;
 	}
 
+	/// <summary>
+	/// Options: Up/Down choose a row, Left/Right change it. Each change is saved and applied at once.
+	/// </summary>
 	public virtual void  gamesetup (){
+		float cnsetuptimer = 15.0f;
+		GUI.skin = button;
+		if(Input.GetKeyDown(KeyCode.UpArrow) && upkey==false && customqualityselectionitemroll>0)
+		{
+			GetComponent<AudioSource>().Play();
+			customqualityselectionitemroll--;
+			upkey = true;
+			mainmenuarrow = (int)cnsetuptimer;
+		}
+		if(Input.GetKeyDown(KeyCode.UpArrow) == false)upkey = false;
+		if(Input.GetKeyDown(KeyCode.DownArrow) && downkey==false && customqualityselectionitemroll<5)
+		{
+			GetComponent<AudioSource>().Play();
+			customqualityselectionitemroll++;
+			downkey = true;
+			mainmenuarrow1 = (int)cnsetuptimer;
+		}
+		if(Input.GetKeyDown(KeyCode.DownArrow) == false)downkey = false;
+		int setupchange = 0;
+		if(Input.GetKeyDown(KeyCode.LeftArrow) && leftkey==false){setupchange = -1;leftkey = true;}
+		if(Input.GetKeyDown(KeyCode.LeftArrow) == false)leftkey = false;
+		if(Input.GetKeyDown(KeyCode.RightArrow) && rightkey==false){setupchange = 1;rightkey = true;}
+		if(Input.GetKeyDown(KeyCode.RightArrow) == false)rightkey = false;
+		if(mainmenuarrow>=0)mainmenuarrow = (int)(mainmenuarrow - arrowdelay);
+		if(mainmenuarrow1>=0)mainmenuarrow1 = (int)(mainmenuarrow1 - arrowdelay);
+
+		if(setupchange != 0)
+		{
+			GetComponent<AudioSource>().Play();
+			// Quality 0..5 maps to Fastest..Fantastic, as setglobalvariables maps the saved value.
+			if(customqualityselectionitemroll == 0 && qualitycount+setupchange>=0 && qualitycount+setupchange<=5)
+			{
+				qualitycount += setupchange;
+				UnityEngine.PlayerPrefs.SetFloat("uni_qualitysetting",qualitycount);
+				QualitySettings.currentLevel = (QualityLevel)qualitycount;
+			}
+			// Volumes step by a tenth between 0 and 1.
+			if(customqualityselectionitemroll == 1 && Mastervolume+setupchange*0.1f>=-0.01f && Mastervolume+setupchange*0.1f<=1.01f)
+			{
+				Mastervolume += setupchange*0.1f;
+				UnityEngine.PlayerPrefs.SetFloat("uni_mastervolume",Mastervolume);
+			}
+			if(customqualityselectionitemroll == 2 && Musicvolume+setupchange*0.1f>=-0.01f && Musicvolume+setupchange*0.1f<=1.01f)
+			{
+				Musicvolume += setupchange*0.1f;
+				UnityEngine.PlayerPrefs.SetFloat("uni_musicvolume1",Musicvolume);
+			}
+			if(customqualityselectionitemroll == 3)
+			{
+				postprocess = !postprocess;
+				if(postprocess)UnityEngine.PlayerPrefs.SetInt("uni_postprocessing",1);else UnityEngine.PlayerPrefs.SetInt("uni_postprocessing",0);
+			}
+			if(customqualityselectionitemroll == 4 && resolutioncount+setupchange>=0 && resolutioncount+setupchange<resolutions.Length)
+			{
+				resolutioncount += setupchange;
+				Screen.SetResolution(resolutions[resolutioncount].width,resolutions[resolutioncount].height,fullscreen);
+			}
+			if(customqualityselectionitemroll == 5)
+			{
+				fullscreen = !fullscreen;
+				Screen.SetResolution(Screen.width,Screen.height,fullscreen);
+			}
+		}
+
+		string[] setuprows = new string[]{"Quality : "+setquality[qualitycount],
+										"Master Volume : "+(int)(Mastervolume*10+0.5f),
+										"Music Volume : "+(int)(Musicvolume*10+0.5f),
+										"Post Processing : "+(postprocess ? "On" : "Off"),
+										"Resolution : "+resolutions[resolutioncount].width+" x "+resolutions[resolutioncount].height,
+										"Full Screen : "+(fullscreen ? "On" : "Off")
+										};
+		for(var i=0;i<setuprows.Length;i++)
+		{
+			if(i == customqualityselectionitemroll)GUI.skin = ski;else GUI.skin = ski1;
+			GUI.Label(new Rect(110, 100+i*45,400, 40), setuprows[i]);
+		}
+		GUI.Label(new Rect(60, 100+customqualityselectionitemroll*45-(mainmenuarrow/2)+(mainmenuarrow1/2), 69,64),hori_Rightarrow_main);
+		backtomainmenu();
 	}
 
+	/// <summary>
+	/// Instruction pages: Left/Right between GamePlay (text) and Controls (the keyboard picture).
+	/// </summary>
 	public virtual void  instruction (){
+		GUI.skin = button;
+		instructionitemroll = horizontalroll(instructionitemroll, 1, carinstruction);
+		if(instructionitemroll == 0)GUI.Label(new Rect(60, 180,420, 300), "Reach the finish line before the target times at the foot of the screen. The first time pays 300 coins, the second 200 and the third 100; slower than the third, the level is lost. A win opens the next level, and coins buy cars.", gameplay);
+		if(instructionitemroll == 1)GUI.Label(new Rect(60, 180,420, 300), keyboardcontrols);
+		backtomainmenu();
+	}
+
+	/// <summary>
+	/// Level carousel over gamelevel (25 levels and the bonus level). A level is open when its key
+	/// (player name + "_" + level + profile number, as createplayer and EndofControl write it) is
+	/// 1; a locked level shows lockimage and Enter does nothing. The server ranking is fetched the
+	/// first time the screen shows.
+	/// </summary>
+	public virtual void  levelselectionmenu (){
+		GUI.skin = button;
+		if(siteconnect1)
+		{
+			siteconnect1 = false;
+			StartCoroutine(getinfo1());
+		}
+		levelselectionroll = horizontalroll(levelselectionroll, 25, gamelevel);
+		bool levelopen = UnityEngine.PlayerPrefs.GetInt(UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+"_"+gamelevel[levelselectionroll]+(UnityEngine.PlayerPrefs.GetInt("profilenumber")))==1;
+		// Previous, current and next level pictures at the inspector-set rects; levelname is one
+		// ahead of gamelevel.
+		if(levelselectionroll-1>=0)GUI.Label(new Rect(Level1_1,Level1_2,Level1_3,Level1_4), Levels[levelselectionroll-1]);
+		GUI.Label(new Rect(Level2_1,Level2_2,Level2_3,Level2_4), Levels[levelselectionroll]);
+		GUI.Label(new Rect(Level3_1,Level3_2,Level3_3,Level3_4), Levels[levelselectionroll+1]);
+		if(levelopen == false)GUI.Label(new Rect(Level2_1,Level2_2,Level2_3,Level2_4), lockimage);
+		GUI.Label(new Rect(110, 180,265, 40), levelname[levelselectionroll+1]);
+
+		scrollViewVector = GUI.BeginScrollView(new Rect(Screen.width-320,100,300,300), scrollViewVector, new Rect(0,0,280,600));
+		GUI.Label(new Rect(0,0,280,600), formText1);
+		GUI.EndScrollView();
+
+		if(Input.GetKeyDown("return") || Input.GetKeyDown(KeyCode.KeypadEnter) || GUI.Button(new Rect(161,52,157,98),"") || GUI.Button(new Rect(Screen.width-368,Screen.height-87,218,104),""))
+		{
+			if(returnkey == false && levelopen)
+			{
+				returnkey = true;
+				GetComponent<AudioSource>().Play();
+				Application.LoadLevel(gamelevel[levelselectionroll]);
+			}
+		}
+		if(Input.GetKeyDown("return") == false && Input.GetKeyDown(KeyCode.KeypadEnter) == false)returnkey = false;
+		backtomainmenu();
+	}
+
+	/// <summary>
+	/// The credit pictures roll up the screen by timercal a frame and start over once the last has
+	/// passed the top.
+	/// </summary>
+	public virtual void  credits (){
+		GUI.skin = button;
+		creditsrolllitem += timercal;
+		for(var i=0;i<creditsnames.Length;i++)GUI.Label(new Rect(60, Screen.height-creditsrolllitem+i*150,400, 150), creditsnames[i]);
+		if(creditsrolllitem > Screen.height+creditsnames.Length*150)creditsrolllitem = 0;
+		backtomainmenu();
+	}
+
+	/// <summary>
+	/// Left/Right step shared by the level, car and instruction carousels: moves roll inside
+	/// 0..last, bounces the arrows, slides the labels back in by timercal and draws the previous,
+	/// current and next names. names ends with a blank pad for the next-name draw.
+	/// </summary>
+	public virtual int  horizontalroll (int roll, int last, string[] names){
+		float cnhoritimer = 15.0f;
+		if(mainmenuarrow>=0)mainmenuarrow = (int)(mainmenuarrow - arrowdelay);
+		if(mainmenuarrow1>=0)mainmenuarrow1 = (int)(mainmenuarrow1 - arrowdelay);
+		if((Input.GetKeyDown(KeyCode.LeftArrow) && leftkey==false) || GUI.Button(new Rect(0,52,98,98),""))
+		{
+			if(roll>0)
+			{
+				GetComponent<AudioSource>().Play();
+				roll--;
+				leftkey = true;
+				mainmenuarrow = (int)cnhoritimer;
+				customizeleft = true;
+				customizeright = false;
+				customizebutton2 = -145;
+				customizebutton3 = 0;
+				customizebutton4 = 135;
+			}
+		}
+		if(Input.GetKeyDown(KeyCode.LeftArrow) == false)leftkey = false;
+		if((Input.GetKeyDown(KeyCode.RightArrow) && rightkey == false) || GUI.Button(new Rect(381,52,98,98),""))
+		{
+			if(roll<last)
+			{
+				GetComponent<AudioSource>().Play();
+				roll++;
+				rightkey = true;
+				mainmenuarrow1 = (int)cnhoritimer;
+				customizeleft = false;
+				customizeright = true;
+				customizebutton2 = 130;
+				customizebutton3 = 260;
+				customizebutton4 = 390;
+			}
+		}
+		if(Input.GetKeyDown(KeyCode.RightArrow) == false)rightkey = false;
+		if(customizebutton2 <=0 && customizeleft)customizebutton2 = (int)(customizebutton2 + timercal);
+		if(customizebutton3 <=130 && customizeleft)customizebutton3 = (int)(customizebutton3 + timercal);
+		if(customizebutton4 <=260 && customizeleft)customizebutton4 = (int)(customizebutton4 + timercal);
+		if(customizebutton2 >=0 && customizeright)customizebutton2 = (int)(customizebutton2 - timercal);
+		if(customizebutton3 >=130 && customizeright)customizebutton3 = (int)(customizebutton3 - timercal);
+		if(customizebutton4 >=260 && customizeright)customizebutton4 = (int)(customizebutton4 - timercal);
+
+		GUI.Label(new Rect(444+(mainmenuarrow1*2), 68,69,64),hori_Leftarrow_main);
+		GUI.Label(new Rect(6-(mainmenuarrow*2), 68,69,64),hori_Rightarrow_main);
+		float alphaFadeValue = Mathf.PingPong (Time.time,1);
+		//Draw the texture and change the alpha value.
+		Color savedColor = GUI.color;
+		savedColor.a = alphaFadeValue;
+		GUI.color = savedColor;
+		GUI.Label(new Rect(155, 72,200,200),board);
+		GUI.Label(new Rect(390, 57- (mainmenuarrow1/2), 83,94+mainmenuarrow1),hori_Leftarrow);
+		GUI.Label(new Rect(35, 57-(mainmenuarrow/2), 83,94+mainmenuarrow),hori_Rightarrow);
+		savedColor.a = 1f;
+		GUI.color = savedColor;
+
+		GUI.skin = ski1;
+		if(roll-1>=0)GUI.Label(new Rect(customizebutton2, 78,265, 40), names[roll-1]);
+		GUI.skin = ski;
+		GUI.Label(new Rect(customizebutton3, 78,265, 40), names[roll]);
+		GUI.skin = ski1;
+		GUI.Label(new Rect(customizebutton4, 78,265, 40), names[roll+1]);
+		GUI.skin = button;
+		return roll;
 	}
 
 	/// <summary>
@@ -2259,7 +2568,29 @@ public class GameMainMenu : MonoBehaviour{
 		UnityEngine.PlayerPrefs.SetInt(UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"Dollar",1000);
 	}
 	
+	/// <summary>
+	/// The 80-swatch colour grid, paint (carcolor) or glass (carcolor1), five swatches to a column.
+	/// Up/Down move inside the column and Left/Right by a column. imagepositionGlass or
+	/// imageposition writes the colour and handles Enter and Escape.
+	/// </summary>
 	public virtual void  colorpalettefunction(bool GlasscolorPalette){
+		GUI.skin = button;
+		if(Input.GetKeyDown(KeyCode.UpArrow) && upkey==false && selectionGridInt%5>0){GetComponent<AudioSource>().Play();selectionGridInt--;upkey = true;}
+		if(Input.GetKeyDown(KeyCode.UpArrow) == false)upkey = false;
+		if(Input.GetKeyDown(KeyCode.DownArrow) && downkey==false && selectionGridInt%5<4){GetComponent<AudioSource>().Play();selectionGridInt++;downkey = true;}
+		if(Input.GetKeyDown(KeyCode.DownArrow) == false)downkey = false;
+		if(Input.GetKeyDown(KeyCode.LeftArrow) && leftkey==false && selectionGridInt-5>=0){GetComponent<AudioSource>().Play();selectionGridInt -= 5;leftkey = true;}
+		if(Input.GetKeyDown(KeyCode.LeftArrow) == false)leftkey = false;
+		if(Input.GetKeyDown(KeyCode.RightArrow) && rightkey==false && selectionGridInt+5<=79){GetComponent<AudioSource>().Play();selectionGridInt += 5;rightkey = true;}
+		if(Input.GetKeyDown(KeyCode.RightArrow) == false)rightkey = false;
+		for(var i=0;i<80;i++)
+		{
+			if(GlasscolorPalette)GUI.Label(new Rect(45+(i/5)*24.7f, 55+(i%5)*39.3f,25, 40), carcolor1[i]);
+			else GUI.Label(new Rect(45+(i/5)*24.7f, 55+(i%5)*39.3f,25, 40), carcolor[i]);
+			if(GUI.Button(new Rect(45+(i/5)*24.7f, 55+(i%5)*39.3f,25, 40),""))selectionGridInt = i;
+		}
+		GUI.Label(new Rect(temp5, temp6,25, 40), backgroundbox);
+		if(GlasscolorPalette)imagepositionGlass();else imageposition();
 	}
 
 	/// <summary>
