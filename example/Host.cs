@@ -206,7 +206,9 @@ public static class Host
 			wheel.sidewaysSlipForce = wheel.forwardSlipForce = 1000;
 			wheel.driven = at.z < 0;
 			wheel.car = engine;
-			wheel.slip = wheel.smookk = wheel.sand = Prefab ("effect");
+			wheel.slip = Prefab ("slip");
+			wheel.smookk = Prefab ("smoke");
+			wheel.sand = Prefab ("sand");
 		}
 		GameObject nitro = Child (car, "Nitro", new Vector3 (0, 0, -2));
 		nitro.AddComponent<AudioSource> ().clip = new AudioClip { name = "nitro" };
