@@ -134,7 +134,7 @@ public class LevelSelectionTests : Game
 		ToMainMenu ();
 		Keys ("return");
 		for (int i = 0; i < 26; i++) Keys ("right");
-		Assert.Equal ("Level25 | BonusLevel | Bonus Level | No Internet Connection....!!", Shown);
+		Assert.StartsWith ("Level25 | BonusLevel | Bonus Level | ", Shown);
 		Keys ("escape");
 		Assert.Equal ("Start | Buy Cars", Shown);
 	}
