@@ -180,7 +180,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Position and rotation in world space, kept as local values under the parent (scale is not inherited).</summary>
-	public sealed class Transform : Component, IEnumerable
+	public sealed class Transform : Component
 	{
 		public Vector3 localPosition;
 		public Quaternion localRotation = Quaternion.identity;
@@ -230,6 +230,5 @@ namespace UnityEngine
 		public void LookAt (Transform target) { LookAt (target.position, Vector3.up); }
 		public void LookAt (Vector3 worldPosition, Vector3 worldUp) { rotation = Quaternion.LookRotation (worldPosition - position, worldUp); }
 		public void Rotate (float xAngle, float yAngle, float zAngle) { localRotation = localRotation * Quaternion.Euler (xAngle, yAngle, zAngle); }
-		public IEnumerator GetEnumerator () { return children.GetEnumerator (); }
 	}
 }
