@@ -8,16 +8,12 @@ namespace UnityEngine
 		public float mass = 1;
 		public Vector3 velocity;
 		public Vector3 angularVelocity;
-		/// <summary>Stand-in: the sum of the forces applied, and of their torques about the body's position.</summary>
-		public Vector3 force, torque;
+		/// <summary>Stand-in: the sum of the forces applied.</summary>
+		public Vector3 force;
 
 		public Vector3 GetPointVelocity (Vector3 worldPoint) { return velocity + Vector3.Cross (angularVelocity, worldPoint - transform.position); }
 
-		public void AddForceAtPosition (Vector3 force, Vector3 position)
-		{
-			this.force += force;
-			torque += Vector3.Cross (position - transform.position, force);
-		}
+		public void AddForceAtPosition (Vector3 force, Vector3 position) { this.force += force; }
 	}
 
 	public class Collider : Component
