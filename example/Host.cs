@@ -214,6 +214,20 @@ public static class Host
 		nitro.AddComponent<AudioSource> ().clip = new AudioClip { name = "nitro" };
 		Add<carNitro> (nitro).car = engine;
 		Child (car, "MovingPartPoint", new Vector3 (0, 1, -1));
+		Transform wheelAt = car.transform.FindChild ("Wheel");
+		car_IK_rim rim = Add<car_IK_rim> (Child (car, "Rim", wheelAt.localPosition));
+		rim.follow = wheelAt.FindChild ("Graphic");
+		rim.follow1 = wheelAt.FindChild ("Graphic1");
+		rim.follow2 = wheelAt.FindChild ("Graphic2");
+		rim.follow3 = wheelAt.FindChild ("Graphic3");
+		rim.followRel = new Vector3 (-0.1f, 0, 0);
+		rim.lookAt = wheelAt;
+		car_IK_support support = Add<car_IK_support> (Child (car, "Support", wheelAt.localPosition));
+		support.sam1 = rim.follow;
+		support.sam2 = rim.follow1;
+		support.sam3 = rim.follow2;
+		support.sam4 = rim.follow3;
+		support.samRel1 = new Vector3 (0, 0.2f, 0);
 		return car;
 	}
 

@@ -128,29 +128,16 @@ public class CarTests : Game
 	[Fact]
 	public void RimAndSupportFollowTheChosenWheelSet ()
 	{
-		var anchors = Enumerable.Range (0, 4).Select (i => new GameObject ("anchor" + i).transform).ToArray ();
-		for (int i = 0; i < 4; i++) anchors [i].position = new Vector3 (i, 0, 0);
-		anchors [2].rotation = Quaternion.Euler (0, 90, 0);
-		car_IK_rim rim = new GameObject ("rim").AddComponent<car_IK_rim> ();
-		rim.follow = anchors [0];
-		rim.follow1 = anchors [1];
-		rim.follow2 = anchors [2];
-		rim.follow3 = anchors [3];
-		rim.followRel = new Vector3 (0, 0, 1);
-		rim.lookAt = new GameObject ("hub").transform;
-		rim.lookAt.position = new Vector3 (2, 0, 5);
-		car_IK_support support = new GameObject ("support").AddComponent<car_IK_support> ();
-		support.sam1 = anchors [0];
-		support.sam2 = anchors [1];
-		support.sam3 = anchors [2];
-		support.sam4 = anchors [3];
-		support.samRel1 = new Vector3 (0, 1, 0);
 		PlayerPrefs.SetFloat ("selectWheels", 3);
-		rim.LateUpdate ();
-		support.LateUpdate ();
-		Assert.Equal (3, rim.transform.position.x, 3);
-		Assert.Equal (1, Vector3.Dot (rim.transform.forward, new Vector3 (-1, 0, 5).normalized), 3);
-		Assert.Equal (new Vector3 (2, 1, 0).ToString (), support.transform.position.ToString ());
+		Host.Load ("Level1");
+		Host.Frame ();
+		car_IK_rim rim = Find<car_IK_rim> ();
+		car_IK_support support = Find<car_IK_support> ();
+		Transform graphic = rim.transform.parent.FindChild ("Wheel").FindChild ("Graphic2");
+		Assert.Same (Find<carbody> ().transform, rim.transform.parent);
+		Assert.Equal ((graphic.position + graphic.TransformDirection (rim.followRel)).ToString (), rim.transform.position.ToString ());
+		Assert.Equal ((graphic.position + support.samRel1).ToString (), support.transform.position.ToString ());
+		Assert.Equal (1, Vector3.Dot (rim.transform.forward, (rim.lookAt.position - rim.transform.position).normalized), 3);
 	}
 
 	[Fact]
