@@ -43,7 +43,7 @@ public static class Host
 		if (follow != null) follow.target = Live ().OfType<carbody> ().First ().transform;
 	}
 
-	/// <summary>One frame on the fixed step: Awake, Start, FixedUpdate, Update, LateUpdate, OnGUI, then a level load if asked.</summary>
+	/// <summary>One frame on the fixed step: Awake, Start, FixedUpdate, Update, LateUpdate, OnGUI for a layout and a repaint event, then a level load if asked.</summary>
 	public static void Frame ()
 	{
 		Time.deltaTime = Time.fixedDeltaTime * Time.timeScale;
@@ -52,9 +52,12 @@ public static class Host
 		if (Time.timeScale > 0) Each ("FixedUpdate");
 		Each ("Update");
 		Each ("LateUpdate");
-		GUI.labels.Clear ();
-		GUI.textures.Clear ();
-		Each ("OnGUI");
+		foreach (EventType pass in new [] { EventType.Layout, EventType.Repaint }) {
+			Event.current.type = pass;
+			GUI.labels.Clear ();
+			GUI.textures.Clear ();
+			Each ("OnGUI");
+		}
 		Input.keysDown.Clear ();
 		Input.axes.Clear ();
 		Input.inputString = "";

@@ -67,8 +67,9 @@ public class CompanyLogo : MonoBehaviour {
 				GUI.skin = ski;
 				Screen.showCursor = false;
 				// loading grows by 2 per second: the company logo shows for 0.5 s, then the game
-				// logo, and the menu loads after 1 s.
-				loading += Time.deltaTime * 2;
+				// logo, and the menu loads after 1 s. It grows once a frame, on the repaint event.
+				if (Event.current.type == EventType.Repaint)
+						loading += Time.deltaTime * 2;
 				if (loading >= 1f) {
 			
 						GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), gamelogo, ScaleMode.StretchToFill);

@@ -40,18 +40,20 @@ public class DollerPower_BG : MonoBehaviour {
 			GUI.Label(new Rect(-2f, -10f, Screen.width / 2, Screen.width / 2), speedometertexture[1]);
 			GUI.Label(new Rect(15f, 0f, scale1, scale2), speedometertexture[2]);
 			GUI.Label(new Rect(temp3, temp4, 100, 100), convert(displaydoller));
-			wait += 2f * Time.deltaTime;
-			// Wait grows by twice the elapsed time, so the shown number steps once it passes 0.05,
-			// about every 0.025 seconds.
+			if (Event.current.type == EventType.Repaint) {
+				wait += 2f * Time.deltaTime;
+			}
+			// Wait grows by twice the elapsed time once a frame, so the shown number steps once it
+			// passes 0.05, about every 0.025 seconds.
 			if (!(wait <= 0.050f)) {
 				wait = 0;
 				if (displaydoller < displaydollerfall) {
 					displaydoller++;
 				}
 			}
-			if (scaleanimation) {
+			if (scaleanimation && Event.current.type == EventType.Repaint) {
 				if (scale1 > 40) {
-					// The int cast truncates, so each call drops about one step (60 - 10 * 0.016 =
+					// The int cast truncates, so each frame drops about one step (60 - 10 * 0.016 =
 					// 59.84, stored as 59), whatever the frame time.
 					scale1 =  (int) (scale1 - 10f * Time.deltaTime);
 				}

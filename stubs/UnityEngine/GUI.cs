@@ -8,6 +8,14 @@ namespace UnityEngine
 	public class GUISkin : Object { }
 	public class GUIStyle { }
 	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
+	public enum EventType { Layout, Repaint }
+
+	/// <summary>The GUI event an OnGUI call handles; the host sets its type for each call of a frame.</summary>
+	public class Event
+	{
+		public static Event current = new Event ();
+		public EventType type = EventType.Repaint;
+	}
 
 	public static class GUI
 	{
