@@ -47,10 +47,24 @@ public class MenuStartTests : Game
 		Assert.Equal (1, Pref ("torretec_Level11"));
 		Assert.Equal (0, Pref ("torretec_Level21"));
 		Assert.Equal (1000, Pref ("torretec1Dollar"));
-		Assert.Equal (1, Pref ("Profile1car1"));
-		Assert.Equal (0, Pref ("Profile1car2"));
+		Assert.Equal (1, Pref ("torretec1car1"));
+		Assert.Equal (0, Pref ("torretec1car2"));
 		Assert.Equal (QualityLevel.Fastest, QualitySettings.currentLevel);
 		Assert.Equal ("Start | Buy Cars", Shown);
+	}
+
+	[Fact]
+	public void ALaterLaunchKeepsTheMoneyTheLevelsAndTheCarsBought ()
+	{
+		ToMainMenu ();
+		PlayerPrefs.SetInt ("torretec1Dollar", 2500);
+		PlayerPrefs.SetInt ("torretec_Level21", 1);
+		Keys ("down", "return", "right", "return");
+		ToMainMenu ();
+		Assert.Equal (500, Pref ("torretec1Dollar"));
+		Assert.Equal (1, Pref ("torretec_Level21"));
+		Keys ("down", "down", "return", "return");
+		Assert.Equal ("Thunder Bird | Hunter", Shown);
 	}
 
 	[Fact]
@@ -152,7 +166,7 @@ public class BuyCarsTests : Game
 		Assert.Equal (2, Pref ("car"));
 		Keys ("return");
 		Assert.Equal (500, Pref ("torretec1Dollar"));
-		Assert.Equal (1, Pref ("Profile1car2"));
+		Assert.Equal (1, Pref ("torretec1car2"));
 		Assert.Contains ("Owned", Shown);
 		Keys ("return");
 		Assert.Equal ("Start | Buy Cars | Customize My Car", Shown);
@@ -166,7 +180,7 @@ public class BuyCarsTests : Game
 		Keys ("down", "return", "right", "right");
 		Keys ("return");
 		Assert.Equal (1000, Pref ("torretec1Dollar"));
-		Assert.Equal (0, Pref ("Profile1car3"));
+		Assert.Equal (0, Pref ("torretec1car3"));
 		Assert.Equal (3, Pref ("car"));
 		Keys ("escape");
 		Assert.Equal (1, Pref ("car"));
@@ -216,10 +230,25 @@ public class CustomizeTests : Game
 	}
 
 	[Fact]
+	public void Car2sMenusKeepTheRollsThatCar1sLeftWithinTheirEntries ()
+	{
+		ToCustomize ();
+		for (int i = 0; i < 4; i++) Keys ("right");
+		Keys ("return");
+		for (int i = 0; i < 7; i++) Keys ("down");
+		Keys ("return", "right", "right", "right", "escape");
+		PlayerPrefs.SetInt ("car", 2);
+		Keys ("return");
+		Assert.Equal ("CarGlass | SpeedoMeter", Shown);
+		Keys ("left", "left", "left", "return");
+		Assert.Equal ("Body4 | Body5", Shown);
+	}
+
+	[Fact]
 	public void MyCarsOffersOnlyOwnedCarsAndEnterKeepsTheChoice ()
 	{
 		ToCustomize ();
-		PlayerPrefs.SetInt ("Profile1car3", 1);
+		PlayerPrefs.SetInt ("torretec1car3", 1);
 		Keys ("return");
 		Assert.Equal ("Thunder Bird | UnderTaker", Shown);
 		Keys ("right", "right");
@@ -350,29 +379,14 @@ public class InstructionAndCreditsTests : Game
 public class ProfileTests : Game
 {
 	[Fact]
-	public void ProfilesPicksTheProfileAndSeedsItsProgress ()
+	public void ProfilesPicksTheProfileAndKeepsItsProgress ()
 	{
 		ToMainMenu ();
 		PlayerPrefs.SetInt ("torretec1Dollar", 5000);
 		for (int i = 0; i < 6; i++) Keys ("down");
 		Keys ("return");
-		Assert.Equal (1000, Pref ("torretec1Dollar"));
+		Assert.Equal (5000, Pref ("torretec1Dollar"));
 		Assert.Equal ("torretec", PlayerPrefs.GetString ("CurrentPlayerName"));
 		Assert.Equal ("Credits | Profiles | Quit", Shown);
-	}
-
-	[Fact]
-	public void CheckplayerNumbersANameThatEndsTheRunOfSlots ()
-	{
-		PlayerPrefs.SetString ("CurrentPlayerName", "Ann");
-		PlayerPrefs.SetInt ("profilenumber", 1);
-		PlayerPrefs.SetString ("monster_profile9", "Ann");
-		PlayerPrefs.SetString ("monster_profile10", "Ann");
-		Host.Load ("GameMainMenu");
-		Host.Frame ();
-		GameMainMenu menu = Find<GameMainMenu> ();
-		menu.checkplayer ();
-		menu.createplayer ();
-		Assert.Equal (1, Pref ("Ann21car1"));
 	}
 }

@@ -783,6 +783,7 @@ public class EndofControl : MonoBehaviour
 		yield return w;
 		if (w.error != null)
 		{
+			w.Dispose();
 		}
 		else
 		{

@@ -519,7 +519,7 @@ public class GameMainMenu : MonoBehaviour{
 		UnityEngine.PlayerPrefs.SetFloat("uni_Body",2);
 		UnityEngine.PlayerPrefs.SetFloat("selectWheels",1);
 		// 121 falls in the flame code range (roll + 119, so 120..129). The car starts with the
-		// first flame, not with "none" (0).
+		// second flame, Flame2, as CompanyLogo also sets it, not with "none" (0).
 		UnityEngine.PlayerPrefs.SetFloat("uni_flames",121);
 		UnityEngine.PlayerPrefs.SetFloat("uni_qualitysetting",0);
 		UnityEngine.PlayerPrefs.SetFloat("uni_carnationalflag",0);
@@ -676,7 +676,7 @@ public class GameMainMenu : MonoBehaviour{
 		int carnumber = buycarmenuselectionitemroll+1;
 		UnityEngine.PlayerPrefs.SetInt("car",carnumber);
 		string dollarkey = UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"Dollar";
-		string carkey = playersprofilename+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car"+carnumber;
+		string carkey = UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car"+carnumber;
 		GUI.Label(new Rect(110, 180,265, 40), "Price : "+cars_Price[buycarmenuselectionitemroll]);
 		GUI.Label(new Rect(110, 220,265, 40), "Money : "+UnityEngine.PlayerPrefs.GetInt(dollarkey));
 		if(UnityEngine.PlayerPrefs.GetInt(carkey)==1)GUI.Label(new Rect(110, 260,265, 40), "Owned");
@@ -715,7 +715,7 @@ public class GameMainMenu : MonoBehaviour{
 		int ownedcount = 0;
 		for(var n=1;n<=4;n++)
 		{
-			if(UnityEngine.PlayerPrefs.GetInt(playersprofilename+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car"+n)==1)
+			if(UnityEngine.PlayerPrefs.GetInt(UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car"+n)==1)
 			{
 				ownedcars[ownedcount] = cars[n-1];
 				ownedcarnumber[ownedcount] = n;
@@ -979,7 +979,7 @@ public class GameMainMenu : MonoBehaviour{
 		WWW w = new WWW(URL1, form1);  
 		yield return w;   
 		if (w.error != null) {
-			
+			w.Dispose ();
 		} else {
 			formText1 = w.text;
 			w.Dispose ();
@@ -1544,7 +1544,9 @@ public class GameMainMenu : MonoBehaviour{
 				returnkey = true;
 				GetComponent<AudioSource>().Play();
 				if(customizemenuselectionitemroll == 0)MainMenuState = "buyedcarmenu";
-				if(customizemenuselectionitemroll == 1)MainMenuState = "customize1carbody";
+				// The body roll is shared with car 1's picker, which goes down to -7; carbody1 ends
+				// at -4.
+				if(customizemenuselectionitemroll == 1){MainMenuState = "customize1carbody";if(bodyselectionitemroll<-4)bodyselectionitemroll = -4;}
 				if(customizemenuselectionitemroll == 2)MainMenuState = "customizecarwheel";
 				if(customizemenuselectionitemroll == 3){MainMenuState = "colorpaletteglass";changecameratarget = 2;}
 				if(customizemenuselectionitemroll == 4)MainMenuState = "speedometer";
@@ -1798,6 +1800,8 @@ public class GameMainMenu : MonoBehaviour{
 					if(UnityEngine.PlayerPrefs.GetInt("car")>=2)
 					{
 						MainMenuState = "customize1";
+						// The roll is shared with the full menu; the reduced one ends at entry 4.
+						if(customizemenuselectionitemroll>4)customizemenuselectionitemroll = 4;
 					}else
 					{
 						MainMenuState = "customize";
@@ -2097,6 +2101,7 @@ public class GameMainMenu : MonoBehaviour{
 		{
 			numbermenuselectionitemroll--;
 			GetComponent<AudioSource>().Play();
+			leftkey = true;
 			mainmenuarrow = (int)cncusnumtimer;
 			carnumbers--;
 			if(carnumbers<-1)carnumbers =-1;
@@ -2110,6 +2115,7 @@ public class GameMainMenu : MonoBehaviour{
 			{
 				GetComponent<AudioSource>().Play();
 				numbermenuselectionitemroll++;
+				rightkey = true;
 				carnumbers++;
 				if(carnumbers >99)carnumbers = 99;
 				mainmenuarrow1 = (int)cncusnumtimer;
@@ -2128,12 +2134,12 @@ public class GameMainMenu : MonoBehaviour{
 		GUI.Label(new Rect(294, 53,74,55),tempnum);
 		UnityEngine.PlayerPrefs.SetFloat("uni_numbers",carnumbers);
 
-		// Unlike the other screens, Enter here never sets the return latch.
 		if(Input.GetKeyDown("return") || Input.GetKeyDown(KeyCode.KeypadEnter)  || GUI.Button(new Rect(Screen.width-368,Screen.height-87,218,104),""))
 		{
 			if(returnkey == false)
 			{
 				backtocustomizemenu();
+				returnkey = true;
 			}
 		}
 
@@ -2506,8 +2512,8 @@ public class GameMainMenu : MonoBehaviour{
 	}
 	
 	/// <summary>
-	/// Picks the current profile slot, marks it as named, seeds its progress keys and jumps
-	/// straight to the main menu. The profile number is always stored as 1.
+	/// Picks the current profile slot, marks it as named, seeds a new profile's progress keys and
+	/// jumps straight to the main menu. The profile number is always stored as 1.
 	/// </summary>
 	public virtual void  playerprofileselection(){
 		if(playerprofile[profileselectionroll] != "EMPTY")playersprofilename = "torretec" ; else playersprofilename = "Profile";
@@ -2521,15 +2527,17 @@ public class GameMainMenu : MonoBehaviour{
 		UnityEngine.PlayerPrefs.SetInt("car",1);
 		UnityEngine.PlayerPrefs.SetString("monster_profile"+(profileselectionroll),playersprofilename);
 		UnityEngine.PlayerPrefs.SetString("torretec","torretec");
-		createplayer();
+		// Only a profile with no saved progress is seeded, so a later launch keeps the money,
+		// levels and cars.
+		if(!UnityEngine.PlayerPrefs.HasKey(UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+"_Level1"+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))))createplayer();
 	}
 
 	/// <summary>
-	/// Counts matching names in slots 1..10. Any slot that does not match resets the count to 0, so
-	/// only a run of matches that ends at slot 10 adds a numeric suffix.
+	/// Counts matching names in slots 0..9. Any slot that does not match resets the count to 0, so
+	/// only a run of matches that ends at slot 9 adds a numeric suffix.
 	/// </summary>
 	public virtual void  checkplayer(){
-		for(var i=1;i<=10;i++)
+		for(var i=0;i<=9;i++)
 		{
 			var tempalt = UnityEngine.PlayerPrefs.GetString("monster_profile"+(i));
 			if(tempalt == playersprofilename)
@@ -2552,10 +2560,10 @@ public class GameMainMenu : MonoBehaviour{
 		UnityEngine.PlayerPrefs.SetInt(UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+"_Level1"+(UnityEngine.PlayerPrefs.GetInt("profilenumber")),1);
 		UnityEngine.PlayerPrefs.SetInt(UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+"BonusLevel"+(UnityEngine.PlayerPrefs.GetInt("profilenumber")),0);
 		// Only car 1 is owned at the start. Cars 2..4 are marked 0.
-		UnityEngine.PlayerPrefs.SetInt(playersprofilename+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car1",1);
-		UnityEngine.PlayerPrefs.SetInt(playersprofilename+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car2",0);
-		UnityEngine.PlayerPrefs.SetInt(playersprofilename+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car3",0);
-		UnityEngine.PlayerPrefs.SetInt(playersprofilename+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car4",0);
+		UnityEngine.PlayerPrefs.SetInt(UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car1",1);
+		UnityEngine.PlayerPrefs.SetInt(UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car2",0);
+		UnityEngine.PlayerPrefs.SetInt(UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car3",0);
+		UnityEngine.PlayerPrefs.SetInt(UnityEngine.PlayerPrefs.GetString("CurrentPlayerName")+(UnityEngine.PlayerPrefs.GetInt("profilenumber"))+"car4",0);
 		UnityEngine.PlayerPrefs.SetInt("car",1);
 		// Levels 2..25 start locked (0). Level1 is unlocked above, and the bonus level starts at
 		// 0.

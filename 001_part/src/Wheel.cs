@@ -156,8 +156,8 @@ public class Wheel : MonoBehaviour
 			
 
 				} else {
-						// Without a hit, hit keeps the previous contact, so the rot and particle
-						// positions that follow use stale data.
+						// Without a hit there is no contact point, so no sand or smoke is spawned
+						// below.
 						graphic.position = transform.position + direction * suspensionRange; //set graphic position to suspension max position
 				}
 		
@@ -171,12 +171,13 @@ public class Wheel : MonoBehaviour
 								// Extra fixed-rate spin while throttle or Enter is held,
 								// independent of the wheel's real speed.
 								graphic.transform.Rotate (360 * (-10 / wheelCircumference) * Time.fixedDeltaTime * 20, 0, 0);
-								call1 ();
+								if (hit.collider)
+										call1 ();
 						}
 				rot = Quaternion.FromToRotation (Vector3.up, hit.normal);
 
 				//instantiate out particls when skid is on
-				if (Mathf.Abs (forwardSlip) > 2 && PlayerPrefs.GetInt ("Terrain") != 0)
+				if (Mathf.Abs (forwardSlip) > 2 && PlayerPrefs.GetInt ("Terrain") != 0 && hit.collider)
 						waitcall ();
 
 
