@@ -31,11 +31,11 @@ public abstract class Game
 		Host.Wait (60);
 	}
 
-	/// <summary>A race scene with the countdown run to Go and the clock started.</summary>
+	/// <summary>A race scene with the intro played, the countdown run to Go and the clock started.</summary>
 	protected static void ToRaceAfterGo (string level = "Level1")
 	{
 		Host.Load (level);
-		Host.Wait (220);
+		Host.Wait (270);
 	}
 
 	/// <summary>Answers each request on a loopback port with the reply, in the background; returns the URL.</summary>

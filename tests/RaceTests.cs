@@ -26,7 +26,7 @@ public class SpawnAndCountdownTests : Game
 		var shown = new List<string> ();
 		float scaleAfter3 = 0;
 		int framesOf3 = 0;
-		for (int frame = 0; frame < 300 && board; frame++) {
+		for (int frame = 0; frame < 350 && board; frame++) {
 			Host.Frame ();
 			string texture = board.material.GetTexture ("_MainTex").name;
 			if (shown.Count == 0 || shown.Last () != texture) shown.Add (texture);
@@ -51,9 +51,9 @@ public class SpawnAndCountdownTests : Game
 		Assert.Equal ("text1", sign.GetComponent<Renderer> ().material.GetTexture ("_MainTex").name);
 		Host.Frame ();
 		Assert.Equal (System.Math.Cos (10 * System.Math.PI / 180), Vector3.Dot (up, sign.transform.up), 3);
-		Host.Wait (50);
+		Host.Wait (100);
 		Assert.Equal ("text0", sign.GetComponent<Renderer> ().material.GetTexture ("_MainTex").name);
-		Host.Wait (200);
+		Host.Wait (250);
 		Assert.False (sign);
 	}
 }

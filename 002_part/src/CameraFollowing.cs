@@ -43,7 +43,8 @@ public class CameraFollowing : MonoBehaviour
 	 
 	// initialization
 	public  void  Start () {
-		countdown.star = true;
+		// The countdown waits for the end of the intro, where FixedUpdate starts it.
+		countdown.star = false;
 		// Park the target and the chosen view so LateUpdate draws no follow view during the intro;
 		// 5 matches none of the views 1 to 4.
 		temptarget = target;

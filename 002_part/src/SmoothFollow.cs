@@ -19,7 +19,7 @@ public class SmoothFollow : MonoBehaviour {
 	public void Start () 
 	{
 		target = GameObject.Find("MovingPartPoint").transform;
-		countdown.star = true;
+		countdown.star = false;
 		camers  = (CameraFollowing)GetComponent(typeof(CameraFollowing));	
 	}
 	
