@@ -266,7 +266,9 @@ public class CustomizeTests : Game
 		Assert.Equal (148, Pref ("uni_carcolor_red"));
 		Assert.Equal (0, Pref ("uni_carcolor_green"));
 		Assert.True (Drew ("backgroundbox"));
-		Keys ("return", "return", "down");
+		Keys ("return");
+		Assert.Contains ("Paint", Shown);
+		Keys ("return", "down");
 		Assert.Equal (255, Pref ("uni_carcolor_red"));
 		Keys ("escape");
 		Assert.Equal (148, Pref ("uni_carcolor_red"));
@@ -321,7 +323,7 @@ public class CustomizeTests : Game
 		Assert.Equal (3, PlayerPrefs.GetFloat ("selectWheels"));
 		Keys ("escape");
 		Assert.Equal (1, PlayerPrefs.GetFloat ("selectWheels"));
-		Keys ("right", "right", "return", "right");
+		Keys ("right", "right", "return", "right", "right", "left");
 		Assert.True (Drew ("speedometertexture2"));
 		Keys ("return");
 		Assert.Equal (1, PlayerPrefs.GetFloat ("uni_customspeedometer"));

@@ -1252,7 +1252,7 @@ public class GameMainMenu : MonoBehaviour{
 				GetComponent<AudioSource>().Play();
 				speedometerselectionitem -= 150;
 				speedometerselectionitemroll--;
-				
+				leftkey = true;
 				speedcamera = true;
 				speedtime = cncustspeed;
 				test1 = true;
@@ -1267,7 +1267,7 @@ public class GameMainMenu : MonoBehaviour{
 				animation.Play("Speedometeranimation",PlayMode.StopAll);					
 			}
 		}
-		if(Input.GetKeyDown(KeyCode.LeftArrow) == false)speedcamera = false;
+		if(Input.GetKeyDown(KeyCode.LeftArrow) == false)leftkey = false;
 		if((Input.GetKeyDown(KeyCode.RightArrow) && rightkey==false) || GUI.Button(new Rect(462,52,98,98),""))
 		{
 			// Allows a step from 2 to 3. The draw then reads speedometertexture[4], so the array
@@ -3008,8 +3008,8 @@ public class GameMainMenu : MonoBehaviour{
 				colortemp4 = UnityEngine.PlayerPrefs.GetInt("uni_carcolor_Glass_red");
 				colortemp5 = UnityEngine.PlayerPrefs.GetInt("uni_carcolor_glass_green");
 				colortemp6 = UnityEngine.PlayerPrefs.GetInt("uni_carcolor_glass_blue");
-				// Unlike the glass grid, this confirm does not set the return latch.
 				backtocustomizemenu();
+				returnkey = true;
 			}
 		}
 		if(Input.GetKeyDown("escape") || GUI.Button(new Rect(Screen.width-165,Screen.height-59,163,72),""))
