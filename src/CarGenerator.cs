@@ -33,9 +33,4 @@ public class CarGenerator : MonoBehaviour {
 						PlayerPrefs.SetFloat ("uni_check_z",transform.position.z);
 
 				}
-
-	public virtual void Main ()
-	{
-				
-	}
 }

@@ -30,9 +30,4 @@ public class CoinEmit : MonoBehaviour {
 				}
 		
 		}
-
-	public virtual void Main ()
-	{
-				
-	}
 }

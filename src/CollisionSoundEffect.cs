@@ -13,9 +13,4 @@ using UnityEngine;
 public virtual void Start ()
 				{
 				}
-
-	public virtual void Main ()
-	{
-				
-	}
 }

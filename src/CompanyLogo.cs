@@ -85,9 +85,4 @@ public class CompanyLogo : MonoBehaviour {
 						Application.LoadLevel ("GameMainMenu");
 				}
 		}
-
-	public virtual void Main ()
-	{
-				
-	}
 }

@@ -29,9 +29,4 @@ public class Countback : MonoBehaviour {
 								Destroy ( gameObject ) ;
 						}
 				}
-
-	public virtual void Main ()
-	{
-				
-	}
 }

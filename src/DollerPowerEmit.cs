@@ -82,9 +82,4 @@ public class DollerPowerEmit : MonoBehaviour {
 						}
 						if ( PlayerPrefs . GetFloat ( "PlayerStuck" ) == 0 )struckones = true;
 				}
-
-	public virtual void Main ()
-	{
-				
-	}
 }

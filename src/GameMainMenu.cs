@@ -3028,8 +3028,4 @@ public class GameMainMenu : MonoBehaviour{
 		if(Input.GetKeyDown("return") == false && Input.GetKeyDown(KeyCode.KeypadEnter) == false)returnkey = false;
 	}
 
-	public virtual void Main (){
-	
-	}
-
 }

@@ -144,9 +144,4 @@ public class carNitro : MonoBehaviour {
 				a += 2 * Time.deltaTime;
 				yield break;
 		}
-
-	public virtual void Main ()
-	{
-				
-	}
 }

@@ -32,9 +32,4 @@ public class car_IK_rim : MonoBehaviour {
 						transform.localEulerAngles = transform.localEulerAngles + lookRel;
 				}
 		}
-
-	public virtual void Main ()
-	{
-				
-	}
 }

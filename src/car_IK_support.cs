@@ -30,9 +30,4 @@ public class car_IK_support : MonoBehaviour {
 				}
 
 		}
-
-	public virtual void Main ()
-	{
-				
-	}
 }

@@ -11,9 +11,4 @@ public class carbody : MonoBehaviour {
 
 
 					}
-
-	public virtual void Main ()
-	{
-				
-	}
 }

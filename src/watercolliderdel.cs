@@ -9,9 +9,4 @@ public class watercolliderdel : MonoBehaviour {
 						FloatableWater Water = other . gameObject . GetComponent ( typeof ( FloatableWater ) ) as FloatableWater ;
 						if ( Water )Destroy ( Water ) ;
 				}
-
-	public virtual void Main ()
-	{
-				
-	}
 }
