@@ -8,7 +8,7 @@ public class CameraFollowing : MonoBehaviour
 	/// Holds the real follow target while the intro animation runs; target stays null until the
 	/// animation ends or Return is pressed.
 	/// </summary>
-	private System.Object temptarget;
+	private Transform temptarget;
 	public Transform target;
 	public Transform target1;
 	public Countdown countdown;
@@ -37,7 +37,7 @@ public class CameraFollowing : MonoBehaviour
 	public float temp1 = 50.0f;
 	public float temp2 =50.0f;
 	public float cameraspeed = 2.0f;
-	private System.Object tempcamera;
+	private int tempcamera;
 	public float tim;
 	public float calculatetime;
 	 
@@ -52,8 +52,8 @@ public class CameraFollowing : MonoBehaviour
 		PlayerPrefs.SetInt("cameratocar",0);
 		tempcamera = changecameratarget;
 		changecameratarget = 5;
-		camers  = (CameraFollowing)GetComponent(typeof(CameraFollowing));	
-		smoothFollow  = (SmoothFollow)GetComponent(typeof(SmoothFollow));
+		camers  = GetComponent<CameraFollowing>();	
+		smoothFollow  = GetComponent<SmoothFollow>();
 	}
 	
 	[System.NonSerialized]
@@ -92,12 +92,12 @@ public class CameraFollowing : MonoBehaviour
 		if(!animation.IsPlaying(Application.loadedLevelName) || Input.GetKeyDown("return"))
 		if(ones)
 		{
-			target = (Transform)temptarget;
+			target = temptarget;
 			PlayerPrefs.SetInt("displayinfo",1);
 			PlayerPrefs.SetInt("cameratocar",1);
 			// Restores the view saved in Start, so changecameratarget goes back to the Inspector
 			// value.
-			changecameratarget  = (int)tempcamera;
+			changecameratarget  = tempcamera;
 			countdown.star = true;
 			ones = false;
 			animation.Stop();

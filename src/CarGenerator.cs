@@ -6,7 +6,7 @@ public class CarGenerator : MonoBehaviour {
 	public GameObject car2 ;
 	public GameObject car3 ;
 	public GameObject car4 ;
-	object playercar;
+	GameObject playercar;
 	
 		public virtual void Start ()
 				{

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class CoinEmit : MonoBehaviour {
 	public GameObject barel ;
-	object powerbooster ;
+	GameObject powerbooster ;
 	bool ones = true;
 
 	public GameObject barel_D1 ;

@@ -973,7 +973,7 @@ public class EndofControl : MonoBehaviour
 	{
 		// Only a collider carrying carbody counts as crossing the line. oness makes the finish
 		// logic run once, even if the car touches the trigger again.
-		carbody carcontroller = (carbody)other.gameObject.GetComponent(typeof(carbody));
+		carbody carcontroller = other.gameObject.GetComponent<carbody>();
 		audio.volume =  PlayerPrefs.GetFloat("uni_mastervolume");
 		if(carcontroller && oness)
 		{

@@ -502,7 +502,7 @@ public class GameMainMenu : MonoBehaviour{
 	/// </summary>
 	public virtual void Start ()
 	{
-		menuscript = (GameMainMenu)GetComponent(typeof(GameMainMenu));
+		menuscript = GetComponent<GameMainMenu>();
 		// Volumes are set to 1 here and read back just below, so any earlier saved volume is lost
 		// on each start.
 		UnityEngine.PlayerPrefs.SetFloat("uni_mastervolume",1);				

@@ -20,7 +20,7 @@ public class SmoothFollow : MonoBehaviour {
 	{
 		target = GameObject.Find("MovingPartPoint").transform;
 		countdown.star = false;
-		camers  = (CameraFollowing)GetComponent(typeof(CameraFollowing));	
+		camers  = GetComponent<CameraFollowing>();	
 	}
 	
 	// Update is called once per frame

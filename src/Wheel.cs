@@ -46,7 +46,7 @@ public class Wheel : MonoBehaviour
 
 	float sideSlip; //percentage of slip in sideways
 	public float forwardSlip; //percentage of slip in forwards/backwards
-	object rot;
+	Quaternion rot;
 	
 	public Car car; //car script
 	public bool driven; //does the engine drive the wheel?
@@ -194,14 +194,14 @@ public class Wheel : MonoBehaviour
 				// while the skid lasts.
 				if (waitcall1 > 0.3f) {
 						waitcall1 = 0;
-						Instantiate (smookk, hit.point, (Quaternion)rot);
+						Instantiate (smookk, hit.point, rot);
 				}
 				if (waitcall2 > 0.19f) {
 						waitcall2 = 0;
 						Vector3 camPos = hit.point;
 						camPos.y += 0.5f;
 						camPos.x += 0;
-						Instantiate (slip, camPos, (Quaternion)rot);
+						Instantiate (slip, camPos, rot);
 				}
 		}
 
@@ -210,7 +210,7 @@ public class Wheel : MonoBehaviour
 				waitcall3 += 2 * Time.deltaTime;
 				if (waitcall3 > 0.3f) {
 						waitcall3 = 0;
-						Instantiate (sand, hit.point, (Quaternion)rot);
+						Instantiate (sand, hit.point, rot);
 				}
 		}
 

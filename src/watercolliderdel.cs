@@ -6,7 +6,7 @@ public class watercolliderdel : MonoBehaviour {
 				{
 						// Removes floating from anything that stays inside this trigger, one
 						// object per contact.
-						FloatableWater Water = other . gameObject . GetComponent ( typeof ( FloatableWater ) ) as FloatableWater ;
+						FloatableWater Water = other . gameObject . GetComponent<FloatableWater> () ;
 						if ( Water )Destroy ( Water ) ;
 				}
 }
