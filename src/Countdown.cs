@@ -39,7 +39,7 @@ public class Countdown : MonoBehaviour
 		if(star)
 		{
 			
-			@object();
+			shrinkobject();
 			// a grows at twice real time, so with tim 2 each stage lasts about one second.
 			a+=(2)*Time.deltaTime;
 			// Only one of the number flags is true at a time, and each stage hands over to the
@@ -143,7 +143,7 @@ public class Countdown : MonoBehaviour
 		}
 	}
 	
-	public virtual void @object()
+	public virtual void shrinkobject()
 	{
 		// Stops shrinking at 0.5 so a digit never shrinks away before the next one replaces it.
 		if(transform.localScale.x > 0.5)

@@ -66,9 +66,9 @@ public class DollerPower_BG : MonoBehaviour {
 	public virtual string convert (int score) {
 		// Splits into hundreds, tens and ones: 345 gives 300, 40 and 5, shown as "345"; 1234 gives
 		// "12", 3, 4.
-		int tempScore = score/100*100;
-		int temp2 = Mathf.Abs(tempScore-score)/10*10;
-		int temp3 = Mathf.Abs(temp2-Mathf.Abs(tempScore-score));
-		return tempScore/100 + "" + temp2/10 + "" + temp3;
+		int hundreds = score/100*100;
+		int tens = Mathf.Abs(hundreds-score)/10*10;
+		int ones = Mathf.Abs(tens-Mathf.Abs(hundreds-score));
+		return hundreds/100 + "" + tens/10 + "" + ones;
 	}
 }

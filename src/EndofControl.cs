@@ -403,7 +403,7 @@ public class EndofControl : MonoBehaviour
 	/// This inserts playerscore into the five-slot table, where a lower time ranks higher. A stored
 	/// 0 counts as an empty slot. When the new time beats an entry, the two swap: the old time and
 	/// medal take the place of playerscore and medal, then move down to the next slot. Each flag
-	/// (temp2, temp3, shift4, temp5) lets only the next slot take part. playerrank records the
+	/// (shift2, shift3, shift4, shift5) lets only the next slot take part. playerrank records the
 	/// first slot the new time landed in.
 	/// </summary>
 	public virtual void playerscores()// Scores
@@ -429,7 +429,7 @@ public class EndofControl : MonoBehaviour
 		string savedscore4 = PlayerPrefs.GetString(player4score);
 		string savedscore5 = PlayerPrefs.GetString(player5score);
 		
-		bool temp2 = false;
+		bool shift2 = false;
 		// temp starts true, so the first call can claim slot 1. temp is cleared at each branch, so
 		// only one pass places the new time at slot 1.
 		if (PlayerPrefs.GetInt(player1) == 0 && temp == true)
@@ -453,7 +453,7 @@ public class EndofControl : MonoBehaviour
 			PlayerPrefs.SetInt(player1, playerscore);
 			playerscore = temp4;
 			temp = false;
-			temp2 = true;
+			shift2 = true;
 			tempplayersrank = PlayerPrefs.GetInt(player1rank);
 			PlayerPrefs.SetInt(player1rank, medal);
 			medal = tempplayersrank;
@@ -467,12 +467,12 @@ public class EndofControl : MonoBehaviour
 		else if(playerscore > PlayerPrefs.GetInt(player1) || playerscore == PlayerPrefs.GetInt(player1))
 			if(temp)
 		{
-			temp2 = true;
+			shift2 = true;
 			temp = false;
 		}
 		
-		bool temp3 = false;
-		if (PlayerPrefs.GetInt(player2) == 0 && temp2 != false)
+		bool shift3 = false;
+		if (PlayerPrefs.GetInt(player2) == 0 && shift2 != false)
 		{
 			PlayerPrefs.SetInt(player2, playerscore);
 			if(enableranking == false)
@@ -481,7 +481,7 @@ public class EndofControl : MonoBehaviour
 				PlayerPrefs.SetInt(player2rank, savedrank1);
 				PlayerPrefs.SetString(player2score, savedscore1);
 			}
-			temp2 = false;
+			shift2 = false;
 			PlayerPrefs.SetInt(player2rank, medal);
 			if(enableranking)
 			{
@@ -489,7 +489,7 @@ public class EndofControl : MonoBehaviour
 				enableranking = false;
 			}
 		}
-		else if(playerscore < PlayerPrefs.GetInt(player2) && temp2 != false)
+		else if(playerscore < PlayerPrefs.GetInt(player2) && shift2 != false)
 		{
 			temp4 = PlayerPrefs.GetInt(player2); 
 			PlayerPrefs.SetInt(player2, playerscore);
@@ -500,8 +500,8 @@ public class EndofControl : MonoBehaviour
 			medal = tempplayersrank;
 			PlayerPrefs.SetString(player2name,savedname1);
 			PlayerPrefs.SetString(player2score,savedscore1);
-			temp2 = false;
-			temp3 = true;
+			shift2 = false;
+			shift3 = true;
 			
 			if(enableranking)
 			{
@@ -510,17 +510,17 @@ public class EndofControl : MonoBehaviour
 			}
 		}
 		else if(playerscore > PlayerPrefs.GetInt(player2) || playerscore == PlayerPrefs.GetInt(player2))
-			if(temp2)
+			if(shift2)
 		{
 			
-			temp3 = true;
+			shift3 = true;
 		}
 		
 		bool shift4 = false;
-		if (PlayerPrefs.GetInt(player3) == 0 && temp3 != false )
+		if (PlayerPrefs.GetInt(player3) == 0 && shift3 != false )
 		{
 			PlayerPrefs.SetInt(player3, playerscore);
-			temp3 = false;
+			shift3 = false;
 			PlayerPrefs.SetInt(player3rank, medal);
 			if(enableranking == false)
 			{
@@ -534,7 +534,7 @@ public class EndofControl : MonoBehaviour
 				enableranking = false;
 			}
 		}
-		else if(playerscore < PlayerPrefs.GetInt(player3) && temp3 != false)
+		else if(playerscore < PlayerPrefs.GetInt(player3) && shift3 != false)
 		{
 			temp4 = PlayerPrefs.GetInt(player3); 
 			PlayerPrefs.SetInt(player3, playerscore);
@@ -545,7 +545,7 @@ public class EndofControl : MonoBehaviour
 			medal = tempplayersrank;
 			PlayerPrefs.SetString(player3name,savedname2);
 			PlayerPrefs.SetString(player3score,savedscore2);
-			temp3 = false;
+			shift3 = false;
 			shift4 = true;
 			
 			if(enableranking)
@@ -555,12 +555,12 @@ public class EndofControl : MonoBehaviour
 			}
 		}
 		else if(playerscore > PlayerPrefs.GetInt(player3) || playerscore == PlayerPrefs.GetInt(player3))
-			if(temp3)
+			if(shift3)
 		{
 				shift4 = true;
 		}
 		
-		bool temp5 = false;
+		bool shift5 = false;
 		if (PlayerPrefs.GetInt(player4) == 0 && shift4 != false)
 		{
 			PlayerPrefs.SetInt(player4, playerscore);
@@ -590,7 +590,7 @@ public class EndofControl : MonoBehaviour
 			PlayerPrefs.SetString(player4name, savedname3);
 			PlayerPrefs.SetString(player4score,savedscore3);
 			shift4 = false;
-			temp5 = true;
+			shift5 = true;
 			if(enableranking)
 			{
 				playerrank = 4;
@@ -601,10 +601,10 @@ public class EndofControl : MonoBehaviour
 			if(shift4)
 		   {
 			
-			temp5 = true;
+			shift5 = true;
 		   }
 		
-		if (PlayerPrefs.GetInt(player5) == 0 && temp5 != false)
+		if (PlayerPrefs.GetInt(player5) == 0 && shift5 != false)
 		{
 			PlayerPrefs.SetInt(player5, playerscore);
 			temp = false;
@@ -623,7 +623,7 @@ public class EndofControl : MonoBehaviour
 		}
 		else if(playerscore < PlayerPrefs.GetInt(player5))
 		{
-			if(temp5)
+			if(shift5)
 			{
 				temp4 = PlayerPrefs.GetInt(player5); 
 				PlayerPrefs.SetInt(player5, playerscore);
