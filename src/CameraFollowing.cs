@@ -66,7 +66,7 @@ public class CameraFollowing : MonoBehaviour
 		// the camera at z 250.
 		lastcheckpoint_collider.z = PlayerPrefs.GetFloat("uni_check_z")-150;
 		
-		calculatetime+=(2) * Time.deltaTime;
+		calculatetime+=2 * Time.deltaTime;
 		if(shake)// shake the camera
 		{
 			shake = false;
@@ -123,7 +123,7 @@ public class CameraFollowing : MonoBehaviour
 			{
 				float listend = Input.GetAxis("Vertical");
 			}
-			tr+=(0.1f);	
+			tr+=0.1f;	
 			
 			// ckey blocks a second step in the same frame; the view cycles 1, 2, 3, then back to
 			// 1.
@@ -211,9 +211,8 @@ public class CameraFollowing : MonoBehaviour
 			Quaternion currentRotation = Quaternion.Euler (0, currentRotationAngle, 0);
 			transform.position = target.position;	
 			transform.position -= currentRotation * Vector3.forward * distance;
-			float newHeight = currentHeight;
 			Vector3 position = transform.position;
-			position.y = newHeight;
+			position.y = currentHeight;
 			transform.position = position;
 			
 			transform. LookAt (target);
@@ -235,9 +234,8 @@ public class CameraFollowing : MonoBehaviour
 			Quaternion currentRotation = Quaternion.Euler (0, currentRotationAngle, 0);
 			transform.position = target.position;	
 			transform.position -= currentRotation * Vector3.forward * distance;
-			float newHeight = currentHeight;
 			Vector3 position = transform.position;
-			position.y = newHeight;
+			position.y = currentHeight;
 			transform.position = position;
 			
 			transform. LookAt (target);

@@ -49,8 +49,6 @@ public class CompanyLogo : MonoBehaviour {
 		
 				PlayerPrefs.SetInt ("profilemenu", 1);
 		
-				var a = PlayerPrefs.GetFloat ("uni_mastervolume");
-				var b = PlayerPrefs.GetFloat ("uni_musicvolume");
 				PlayerPrefs.SetFloat ("selectWheels", 1);
 				// Only the car choice persists across launches.
 				if (!PlayerPrefs.HasKey ("car"))

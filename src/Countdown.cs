@@ -41,7 +41,7 @@ public class Countdown : MonoBehaviour
 			
 			shrinkobject();
 			// a grows at twice real time, so with tim 2 each stage lasts about one second.
-			a+=(2)*Time.deltaTime;
+			a+=2*Time.deltaTime;
 			// Only one of the number flags is true at a time, and each stage hands over to the
 			// next, so the stages run in order.
 			if(a > tim && number1 == true)
@@ -70,17 +70,14 @@ public class Countdown : MonoBehaviour
 					number4 = false;
 					renderer.material.SetTexture("_MainTex" , countdown[1]);
 				}
-				float newX = transform.localScale.x - Time.deltaTime;
 				Vector3 scaleX = transform.localScale;
-				scaleX.x = newX;
+				scaleX.x = transform.localScale.x - Time.deltaTime;
 				transform.localScale = scaleX;
-				float newY = transform.localScale.y - Time.deltaTime;
 				Vector3 scaleY = transform.localScale;
-				scaleY.y = newY;
+				scaleY.y = transform.localScale.y - Time.deltaTime;
 				transform.localScale = scaleY;
-				float newZ = transform.localScale.z - Time.deltaTime;
 				Vector3 scaleZ = transform.localScale;
-				scaleZ.z = newZ;
+				scaleZ.z = transform.localScale.z - Time.deltaTime;
 				transform.localScale = scaleZ;
 				
 			}
@@ -99,17 +96,14 @@ public class Countdown : MonoBehaviour
 					number4 = true;
 					renderer.material.SetTexture("_MainTex" , countdown[2]);
 				}
-				float newX = transform.localScale.x - Time.deltaTime;
 				Vector3 scaleX = transform.localScale;
-				scaleX.x = newX;
+				scaleX.x = transform.localScale.x - Time.deltaTime;
 				transform.localScale = scaleX;
-				float newY = transform.localScale.y - Time.deltaTime;
 				Vector3 scaleY = transform.localScale;
-				scaleY.y = newY;
+				scaleY.y = transform.localScale.y - Time.deltaTime;
 				transform.localScale = scaleY;
-				float newZ = transform.localScale.z - Time.deltaTime;
 				Vector3 scaleZ = transform.localScale;
-				scaleZ.z = newZ;
+				scaleZ.z = transform.localScale.z - Time.deltaTime;
 				transform.localScale = scaleZ;				
 			}
 			
@@ -148,17 +142,14 @@ public class Countdown : MonoBehaviour
 		// Stops shrinking at 0.5 so a digit never shrinks away before the next one replaces it.
 		if(transform.localScale.x > 0.5)
 		{
-			float newX = transform.localScale.x - Time.deltaTime;
 			Vector3 scaleX = transform.localScale;
-			scaleX.x = newX;
+			scaleX.x = transform.localScale.x - Time.deltaTime;
 			transform.localScale = scaleX;
-			float newY = transform.localScale.y - Time.deltaTime;
 			Vector3 scaleY = transform.localScale;
-			scaleY.y = newY;
+			scaleY.y = transform.localScale.y - Time.deltaTime;
 			transform.localScale = scaleY;
-			float newZ = transform.localScale.z - Time.deltaTime;
 			Vector3 scaleZ = transform.localScale;
-			scaleZ.z = newZ;
+			scaleZ.z = transform.localScale.z - Time.deltaTime;
 			transform.localScale = scaleZ;	
 		}
 	}

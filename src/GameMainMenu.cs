@@ -527,10 +527,8 @@ public class GameMainMenu : MonoBehaviour{
 		UnityEngine.PlayerPrefs.SetFloat("uni_numbers",-1);
 		UnityEngine.PlayerPrefs.SetInt("uni_postprocessing",1);
 	
-		float masterval  = UnityEngine.PlayerPrefs.GetFloat("uni_mastervolume");  	
-		float musicval  = UnityEngine.PlayerPrefs.GetFloat("uni_musicvolume");  	
 		UnityEngine.PlayerPrefs.SetFloat("selectWheels",1);
-		if(UnityEngine.PlayerPrefs.GetInt("car")==null)UnityEngine.PlayerPrefs.SetInt("car",1);
+		if(!UnityEngine.PlayerPrefs.HasKey("car"))UnityEngine.PlayerPrefs.SetInt("car",1);
 		// This must run before the reads below. It fills the profile names and applies the quality
 		// level, and it forces "car" to 1 again.
 		setglobalvariables();
@@ -543,7 +541,6 @@ public class GameMainMenu : MonoBehaviour{
 		// The animation component on this object must have a clip named "IntroAnimation". StopAll
 		// cuts off any clip already playing.
 		animation.Play("IntroAnimation",PlayMode.StopAll);	
-		int ptemp1 = Screen.height;
 		// Snapshot of the selected car and body texture. The escape paths restore these so a
 		// cancelled edit leaves the saved values as they were.
 		tempcar = UnityEngine.PlayerPrefs.GetInt("car"); 
@@ -556,15 +553,12 @@ public class GameMainMenu : MonoBehaviour{
 		colortemp4 = UnityEngine.PlayerPrefs.GetInt("uni_carcolor_Glass_red");
 		colortemp5 = UnityEngine.PlayerPrefs.GetInt("uni_carcolor_glass_green");
 		colortemp6 = UnityEngine.PlayerPrefs.GetInt("uni_carcolor_glass_blue");
-		musicval = UnityEngine.PlayerPrefs.GetFloat("uni_musicvolume1");
-		masterval = UnityEngine.PlayerPrefs.GetFloat("uni_mastervolume");
-		int ptemp = Screen.width;
                     
 		// When several entries share the current width, the last match wins, because later entries
 		// overwrite resolutioncount. If nothing matches, the index stays 0.
 		for(var i=0;i<=(resolutions.Length-1);i++)
 		{
-				if(ptemp==resolutions[i].width)
+				if(Screen.width==resolutions[i].width)
 				{
 					resolutioncount = i;
 				}

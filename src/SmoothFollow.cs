@@ -54,9 +54,8 @@ public class SmoothFollow : MonoBehaviour {
 		transform.position -= currentRotation * Vector3.forward * distance;
 		
 		// Set the height of the camera
-		float newHeight = currentHeight;
 		Vector3 position = transform.position;
-		position.y = newHeight;
+		position.y = currentHeight;
 		transform.position = position;
 		
 		// Always look at the target

@@ -108,7 +108,7 @@ public class Wheel : MonoBehaviour
 				float usedFriction = Mathf.Lerp (forwardFriction, forwardSlipFriction, forwardSlip * forwardSlip); //lerp friction value depending on slip ratio
 						// With compressionFrictionFactor 0 compression has no effect; with 1 grip
 						// scales fully with normalizedDistance.
-						usedFriction = Mathf.Lerp (usedFriction, usedFriction * normalizedDistance*1, compressionFrictionFactor); //lerp friction depending on compression of spring
+						usedFriction = Mathf.Lerp (usedFriction, usedFriction * normalizedDistance, compressionFrictionFactor); //lerp friction depending on compression of spring
 						if (frictionSmoothing > 0) { //smoothing
 								// Moves by fixedDeltaTime / frictionSmoothing each step; with 0.02
 								// and smoothing 1 it closes 2% of the gap per physics tick.
@@ -125,7 +125,7 @@ public class Wheel : MonoBehaviour
 						//calculate sideways friction
 						float sidewaysVelocity = transform.InverseTransformDirection (contactVel).x;
 						usedFriction = Mathf.Lerp (sidewaysFriction, sidewaysSlipFriction, sideSlip * sideSlip); //lerp friction value depending on slip ratio
-						usedFriction = Mathf.Lerp (usedFriction, usedFriction * normalizedDistance*1, compressionFrictionFactor); //lerp friction depending on compression of spring
+						usedFriction = Mathf.Lerp (usedFriction, usedFriction * normalizedDistance, compressionFrictionFactor); //lerp friction depending on compression of spring
 						if (frictionSmoothing > 0) { //smoothing
 								usedSideFriction = Mathf.Lerp (usedSideFriction, usedFriction, Time.fixedDeltaTime / frictionSmoothing);
 						} else {
@@ -200,7 +200,6 @@ public class Wheel : MonoBehaviour
 						waitcall2 = 0;
 						Vector3 camPos = hit.point;
 						camPos.y += 0.5f;
-						camPos.x += 0;
 						Instantiate (slip, camPos, rot);
 				}
 		}
@@ -228,7 +227,7 @@ public class Wheel : MonoBehaviour
 				// Unity does not call Main itself: Start calls it, so parent and wheelCircumference
 				// are set before the first FixedUpdate.
 				parent = transform.root.rigidbody; //get wheels' rigidbody parent
-				wheelCircumference = wheelRadius * 3.1415927f * 2;
+				wheelCircumference = wheelRadius * Mathf.PI * 2;
 
 	}
 }

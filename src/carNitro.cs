@@ -13,15 +13,15 @@ public class carNitro : MonoBehaviour {
 		public virtual void Start ()
 		{
 				// Flames start with zero height (hidden) and a 0.4 base width on x and z.
-				Vector3 cVector = transform.localScale ;
-				cVector.y = 0;
-				transform.localScale = cVector;
-				Vector3 cVector1 = transform.localScale ;
-				cVector1.x = 0.4f;
-				transform.localScale = cVector1;
-				Vector3 cVector2 = transform.localScale ;
-				cVector2.z = 0.4f;
-				transform.localScale = cVector2;
+				Vector3 scaleY = transform.localScale ;
+				scaleY.y = 0;
+				transform.localScale = scaleY;
+				Vector3 scaleX = transform.localScale ;
+				scaleX.x = 0.4f;
+				transform.localScale = scaleX;
+				Vector3 scaleZ = transform.localScale ;
+				scaleZ.z = 0.4f;
+				transform.localScale = scaleZ;
 				audio.volume = PlayerPrefs.GetFloat ("uni_mastervolume");
 		}
 	
@@ -32,40 +32,36 @@ public class carNitro : MonoBehaviour {
 						//x value and z value raise and the down in carNitro 
 
 						if (transform.localScale.x <= 0.7f && xvalue == true) {
-								Vector3 cVector = transform.localScale;
-								float cNumber = transform.localScale.x + factor;
-								cVector.x = cNumber;
-								transform.localScale = cVector;
+								Vector3 scaleX = transform.localScale;
+								scaleX.x = transform.localScale.x + factor;
+								transform.localScale = scaleX;
 								if (transform.localScale.x >= 0.7f) {
 										xvalue = false;
 								}
 						}
 			
 						if (transform.localScale.x >= 0.5f && xvalue == false) {
-								Vector3 cVector1 = transform.localScale;
-								float cNumber1 = transform.localScale.x - factor;
-								cVector1.x = cNumber1;
-								transform.localScale = cVector1;
+								Vector3 scaleX = transform.localScale;
+								scaleX.x = transform.localScale.x - factor;
+								transform.localScale = scaleX;
 								if (transform.localScale.x <= 0.5f) {
 										xvalue = true;
 								}
 						}
 			
 						if (transform.localScale.z <= 0.7f && zvalue == true) {
-								Vector3 cVector2 = transform.localScale;
-								float cNumber2 = transform.localScale.z + factor;
-								cVector2.z = cNumber2;
-								transform.localScale = cVector2;
+								Vector3 scaleZ = transform.localScale;
+								scaleZ.z = transform.localScale.z + factor;
+								transform.localScale = scaleZ;
 								if (transform.localScale.z >= 0.7f) {
 										zvalue = false;
 								}
 						}
 			
 						if (transform.localScale.z >= 0.5f && zvalue == false) {
-								Vector3 cVector3 = transform.localScale;
-								float cNumber3 = transform.localScale.z - factor;
-								cVector3.z = cNumber3;
-								transform.localScale = cVector3;
+								Vector3 scaleZ = transform.localScale;
+								scaleZ.z = transform.localScale.z - factor;
+								transform.localScale = scaleZ;
 								if (transform.localScale.z <= 0.5f) {
 										zvalue = true;
 								}
@@ -86,7 +82,7 @@ public class carNitro : MonoBehaviour {
 										if (booster) {
 
 												StartCoroutine (playsound ());
-                                                Vector3 cVector4 = transform.localScale ; float cNumber4 = 1.5f ; cVector4 . y = cNumber4 ; transform . localScale = cVector4 ;
+                                                Vector3 scaleY = transform.localScale ; scaleY . y = 1.5f ; transform . localScale = scaleY ;
 
 												return;
 										}
@@ -99,7 +95,7 @@ public class carNitro : MonoBehaviour {
 						if (PlayerPrefs.GetFloat ("uni_Powerexposion") >= 1) {
 				
 								StartCoroutine (playsound ());
-                                Vector3 cVector5 = transform.localScale ; float cNumber5 = 1.5f ; cVector5 . y = cNumber5 ; transform . localScale = cVector5 ;
+                                Vector3 scaleY = transform.localScale ; scaleY . y = 1.5f ; transform . localScale = scaleY ;
 
 						} else {
 				
@@ -110,17 +106,16 @@ public class carNitro : MonoBehaviour {
 								// Height shrinks 0.2 per frame and is clamped at 0 below, since it
 								// can step past zero.
 								if (transform.localScale.y != 0) {
-										Vector3 cVector6 = transform.localScale;
-										float cNumber6 = transform.localScale.y - 0.2f;
-										cVector6.y = cNumber6;
-										transform.localScale = cVector6;
+										Vector3 scaleY = transform.localScale;
+										scaleY.y = transform.localScale.y - 0.2f;
+										transform.localScale = scaleY;
 								}
 				
 								//Switch off the flames by off the scale Y-axis
 								if (transform.localScale.y <= 0) {
-										Vector3 cVector7 = transform.localScale ;
-										cVector7.y = 0;
-										transform.localScale = cVector7;
+										Vector3 scaleY = transform.localScale ;
+										scaleY.y = 0;
+										transform.localScale = scaleY;
 								}
 						}
 						

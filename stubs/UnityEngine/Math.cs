@@ -143,6 +143,7 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public const float PI = (float)Math.PI;
 		public static float Abs (float f) { return Math.Abs (f); }
 		public static int Abs (int i) { return Math.Abs (i); }
 		public static float Clamp01 (float t) { return t < 0 ? 0 : t > 1 ? 1 : t; }
